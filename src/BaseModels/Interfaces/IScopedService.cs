@@ -1,0 +1,4 @@
+namespace BaseModels.Interfaces;
+public interface IScopedService
+{
+}

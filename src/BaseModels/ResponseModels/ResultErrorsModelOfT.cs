@@ -1,0 +1,5 @@
+namespace BaseModels.ResponseModels;
+public class ResultErrorsModel<T> : ResultErrorsModel
+{
+    public T Data { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace PelroTia.ServiceModels.ResponseModels;
+public class AccessTokenResponseModel
+{
+    public string AccessToken { get; set; }
+}
