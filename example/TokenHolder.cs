@@ -1,0 +1,7 @@
+using BaseModels.Interfaces;
+
+namespace PelroTia.ServiceClient.Example;
+public class TokenHolder : IAuthenTokenAndPage
+{
+    public string AuthenToken { get; set; }
+}
