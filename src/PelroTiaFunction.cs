@@ -21,8 +21,7 @@ public class PelroTiaFunction
             // an error body may yield a null or partly filled model.
             var message = httpClient.PostAsync("", content).Result;
             var ret = message.Content.ReadAsStringAsync().Result;
-            var token = JsonConvert.DeserializeObject<ResultErrorsModel<AccessTokenResponseModel>>(ret);
-            return token;
+            return JsonConvert.DeserializeObject<ResultErrorsModel<AccessTokenResponseModel>>(ret);
 
         }
     }
@@ -42,8 +41,7 @@ public class PelroTiaFunction
 
             var message = httpClient.PostAsync("", null).Result;
             var ret = message.Content.ReadAsStringAsync().Result;
-            var token = JsonConvert.DeserializeObject<ResultErrorsModel>(ret);
-            return token;
+            return JsonConvert.DeserializeObject<ResultErrorsModel>(ret);
         }
     }
     /// <summary>
@@ -64,8 +62,7 @@ public class PelroTiaFunction
             if (!message.IsSuccessStatusCode)
                 return null;
             var ret = message.Content.ReadAsStringAsync().Result;
-            var token = JsonConvert.DeserializeObject<ResultErrorsModel<ProfileResponseModel>>(ret);
-            return token;
+            return JsonConvert.DeserializeObject<ResultErrorsModel<ProfileResponseModel>>(ret);
         }
     }
     /// <summary>
@@ -82,8 +79,7 @@ public class PelroTiaFunction
                 return null;
             var ret = message.Content.ReadAsStringAsync().Result;
             // The body is read as the generic profile result and returned as the base result type.
-            var token = JsonConvert.DeserializeObject<ResultErrorsModel<ProfileResponseModel>>(ret);
-            return token;
+            return JsonConvert.DeserializeObject<ResultErrorsModel<ProfileResponseModel>>(ret);
         }
     }
 

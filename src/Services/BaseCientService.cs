@@ -35,8 +35,7 @@ public abstract class BaseCientService : IScopedService
             var p = $"{path}{(query == null ? "" : "?")}{query?.ToQueryString()}";
             var message = httpClient.GetAsync(p).Result;
             var ret = message.Content.ReadAsStringAsync().Result;
-            var rv = JsonConvert.DeserializeObject<T>(ret);
-            return rv;
+            return JsonConvert.DeserializeObject<T>(ret);
         }
     }
     protected T Post<T>(string path, object model = null)
@@ -48,8 +47,7 @@ public abstract class BaseCientService : IScopedService
             var content = JsonContent.Create(model);
             var message = httpClient.PostAsync(path, content).Result;
             var ret = message.Content.ReadAsStringAsync().Result;
-            var rv = JsonConvert.DeserializeObject<T>(ret);
-            return rv;
+            return JsonConvert.DeserializeObject<T>(ret);
         }
     }
 }
