@@ -32,8 +32,8 @@ public abstract class BaseCientService : IScopedService
         {
             // The "?" is added only when a query object is given; for example, path "/a" with new
             // { Id = 5 } becomes "/a?" followed by whatever ToQueryString produces.
-            var p = $"{path}{(query == null ? "" : "?")}{query?.ToQueryString()}";
-            var message = httpClient.GetAsync(p).Result;
+            var url = $"{path}{(query == null ? "" : "?")}{query?.ToQueryString()}";
+            var message = httpClient.GetAsync(url).Result;
             var ret = message.Content.ReadAsStringAsync().Result;
             return JsonConvert.DeserializeObject<T>(ret);
         }
